@@ -4,6 +4,7 @@ namespace AxCMGeoCtlLib
     using System.Runtime.InteropServices;
     using System.ComponentModel;
     using System.Windows.Forms;
+    using CMGeoCtlLib;
 
     /// <summary>
     /// ClassInterfaceType.None exposes only the implemented event interface to COM, which is what
@@ -779,4 +780,18 @@ namespace AxCMGeoCtlLib
             this.pData = pData;
         }
     }
+    
+    public delegate void _ICMapGeoControlEvents_MouseActionEventHandler(object sender, _ICMapGeoControlEvents_MouseActionEvent e);
+    
+    public delegate void _ICMapGeoControlEvents_SelfDrawEventHandler(object sender, _ICMapGeoControlEvents_SelfDrawEvent e);
+    
+    public delegate void _ICMapGeoControlEvents_ViewChangedEventHandler(object sender, _ICMapGeoControlEvents_ViewChangedEvent e);
+    
+    public delegate void _ICMapGeoControlEvents_AntigroundingEventHandler(object sender, _ICMapGeoControlEvents_AntigroundingEvent e);
+    
+    public delegate void _ICMapGeoControlEvents_KeyActionEventHandler(object sender, _ICMapGeoControlEvents_KeyActionEvent e);
+    
+    public delegate void _ICMapGeoControlEvents_FrameActionEventHandler(object sender, _ICMapGeoControlEvents_FrameActionEvent e);
+    
+    public delegate void _ICMapGeoControlEvents_NotifyEventHandler(object sender, _ICMapGeoControlEvents_NotifyEvent e);
 }

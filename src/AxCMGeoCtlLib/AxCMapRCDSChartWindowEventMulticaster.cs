@@ -1,6 +1,7 @@
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
 using System.Windows.Forms;
+using CMGeoCtlLib;
 namespace AxCMGeoCtlLib
 {
 	/// <summary>

@@ -15,4 +15,6 @@ namespace AxCM_INFOLib
 			this.selectedPort = selectedPort;
 		}
 	}
+
+	public delegate void _ITidesPortListEvents_SelectChangedEventHandler(object sender, _ITidesPortListEvents_SelectChangedEvent e);
 }

@@ -18,4 +18,6 @@ namespace AxCM_INFOLib
 			this.waveValue = waveValue;
 		}
 	}
+
+	public delegate void _ITidesWindowEvents_MouseActionEventHandler(object sender, _ITidesWindowEvents_MouseActionEvent e);
 }

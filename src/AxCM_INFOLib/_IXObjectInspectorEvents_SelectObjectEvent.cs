@@ -21,4 +21,6 @@ namespace AxCM_INFOLib
 			this.bDblClk = bDblClk;
 		}
 	}
+
+	public delegate void _IXObjectInspectorEvents_SelectObjectEventHandler(object sender, _IXObjectInspectorEvents_SelectObjectEvent e);
 }
