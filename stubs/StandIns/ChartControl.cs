@@ -328,12 +328,5 @@ namespace StandIns
             args.CopyTo(entry, 1);
             Calls.Add(entry);
         }
-
-        private static TValue Lookup<TKey, TValue>(Dictionary<TKey, TValue> values, TKey key)
-        {
-            TValue value;
-            values.TryGetValue(key, out value);
-            return value;
-        }
     }
 }

@@ -5,6 +5,7 @@
 // Activate does those steps for any AxHost wrapper of src/, with a stand-in control as the
 // COM object.
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -63,6 +64,16 @@ namespace StandIns
         public void Advise(object sink)
         {
             Sink = (TEvents)sink;
+        }
+
+        /// <summary>
+        /// A keyed value as the control keeps it, or the type's default when it has none.
+        /// </summary>
+        protected static TValue Lookup<TKey, TValue>(Dictionary<TKey, TValue> values, TKey key)
+        {
+            TValue value;
+            values.TryGetValue(key, out value);
+            return value;
         }
     }
 }

@@ -30,12 +30,7 @@ namespace StandIns
 
         public void set_Property(tagTW_PROPERTY cod, object pRetVal) { properties[cod] = pRetVal; }
 
-        public object get_Property(tagTW_PROPERTY cod)
-        {
-            object value;
-            properties.TryGetValue(cod, out value);
-            return value;
-        }
+        public object get_Property(tagTW_PROPERTY cod) { return Lookup(properties, cod); }
 
         public void MouseAction(double time, double waveValue)
         {

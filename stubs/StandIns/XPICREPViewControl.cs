@@ -21,11 +21,6 @@ namespace StandIns
 
         public void set_Property(tagPRV_PROPERTY code, object pVal) { properties[code] = pVal; }
 
-        public object get_Property(tagPRV_PROPERTY code)
-        {
-            object value;
-            properties.TryGetValue(code, out value);
-            return value;
-        }
+        public object get_Property(tagPRV_PROPERTY code) { return Lookup(properties, code); }
     }
 }
