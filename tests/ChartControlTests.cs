@@ -99,32 +99,33 @@ namespace AxWrappers.Tests
         {
             public int Passed;
 
-            public void Send()
+            public IntPtr Send(int msg)
             {
-                Message m = Message.Create(IntPtr.Zero, 0x000F, IntPtr.Zero, IntPtr.Zero);
+                Message m = Message.Create(IntPtr.Zero, msg, IntPtr.Zero, IntPtr.Zero);
                 WndProc(ref m);
+                return m.Result;
             }
 
             protected override void DefWndProc(ref Message m)
             {
                 Passed++;
+                m.Result = (IntPtr)1;
             }
         }
 
         [Fact]
-        public void WndProcDropsMessagesWhileDetachedOrDisposed_AndDisposeTwiceThrows()
+        public void WndProcGivesDefaultProcessingWhileDetachedOrDisposed_AndDisposeTwiceIsANoOp()
         {
+            const int WM_NCCREATE = 0x0081, WM_PAINT = 0x000F, WM_NCDESTROY = 0x0082;
             var probe = new Probe();
-            probe.Send();
-            Assert.Equal(0, probe.Passed);
+            Assert.Equal((IntPtr)1, probe.Send(WM_NCCREATE));
             ComActivation.Activate(probe, new ChartControl());
-            probe.Send();
-            Assert.Equal(1, probe.Passed);
+            probe.Send(WM_PAINT);
+            Assert.Equal(2, probe.Passed);
             probe.Dispose();
-            probe.Send();
-            Assert.Equal(1, probe.Passed);
-            var error = Assert.Throws<Exception>(() => probe.Dispose());
-            Assert.Equal("ActiveX control disposed twice", error.Message);
+            probe.Send(WM_NCDESTROY);
+            Assert.Equal(3, probe.Passed);
+            probe.Dispose();
         }
 
         [Fact]
@@ -140,6 +141,8 @@ namespace AxWrappers.Tests
             Assert.Equal("40000 -33900000 18400000 90 40000", string.Join(" ", scale, la, fi, azimuth, dataScale));
             window.MouseAction += (s, e) => e.bHandled = e.nWinPointX == 7 ? 1 : 0;
             Assert.Equal(1, control.MouseAction(0x201, 0, 7, 8));
+            window.Dispose();
+            window.Dispose();
         }
     }
 }

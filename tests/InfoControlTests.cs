@@ -17,7 +17,7 @@ namespace AxWrappers.Tests
         }
 
         [Fact]
-        public void CMapObjectInspectorAddsObjectsRelaysSelectionAndThrowsOnSecondDispose()
+        public void CMapObjectInspectorAddsObjectsRelaysSelectionAndIgnoresASecondDispose()
         {
             var control = new CMapObjectInspectorControl();
             var inspector = Activated(new AxCMapObjectInspector(), control);
@@ -29,7 +29,7 @@ namespace AxWrappers.Tests
             control.SelectObject("{4F1C}");
             Assert.Equal("{4F1C}", selected);
             inspector.Dispose();
-            Assert.Equal("ActiveX control disposed twice", Assert.Throws<Exception>(() => inspector.Dispose()).Message);
+            inspector.Dispose();
         }
 
         [Fact]

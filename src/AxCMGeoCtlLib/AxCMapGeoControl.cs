@@ -100,11 +100,14 @@ namespace AxCMGeoCtlLib
         }
         
         protected override void WndProc(ref Message m) {
-            // Messages are dropped while the COM interface is not yet attached or after disposal,
-            // so the control gets no window messages before AttachInterfaces succeeds. Removing
-            // this guard would let base processing run against a half-built or torn-down control.
-            if ((ocx == null) || _HasDisposed)
+            // While the COM interface is not yet attached or after disposal, messages skip the
+            // AxHost processing and get only default processing, so window creation and teardown
+            // still go through. Removing this guard would let base processing run against a
+            // half-built or torn-down control.
+            if ((ocx == null) || _HasDisposed) {
+                DefWndProc(ref m);
                 return;
+            }
             base.WndProc(ref m);
         }
         
@@ -118,13 +121,12 @@ namespace AxCMGeoCtlLib
         }
         
         /// <summary>
-        /// Calling Dispose a second time throws instead of returning quietly, so the owner must
-        /// call it exactly once. Letting both a container and explicit code dispose the same
-        /// control will raise this exception.
+        /// Calling Dispose a second time returns quietly, so a container and explicit code may
+        /// both dispose the same control.
         /// </summary>
         protected override void Dispose(bool disposing) {
             if (_HasDisposed)
-                throw new System.Exception("ActiveX control disposed twice");
+                return;
             // The flag is set before base disposal so that WndProc stops forwarding messages that
             // arrive while the ActiveX control is being torn down.
             _HasDisposed = true;

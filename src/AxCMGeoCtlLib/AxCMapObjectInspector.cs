@@ -38,19 +38,19 @@ namespace AxCMGeoCtlLib
         }
         
         /// <summary>
-        /// A second call throws instead of being ignored, so the owner must dispose this control
-        /// exactly once, whether through the public Dispose or through a container.
+        /// A second call is ignored, so the owner and a container may both dispose this control,
+        /// through the public Dispose or through the container.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
             // Если control был выгружен и обращение к нему через this.ocx не возможно
             if (_HasDisposed)
-                throw new Exception("ActiveX control disposed twice");
+                return;
 
             // base Dispose
             _HasDisposed = true;                    // выставляем флаг Disposed
             // The flag is set before base.Dispose, so even if base.Dispose throws, a later call
-            // still counts as a repeat and throws.
+            // still counts as a repeat and is ignored.
             base.Dispose(disposing);                
         }
 

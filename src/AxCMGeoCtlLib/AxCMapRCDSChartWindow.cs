@@ -39,7 +39,7 @@ namespace AxCMGeoCtlLib
 
         /// <summary>
         /// Hides AxHost.Dispose. A second call, whether through this method or through a container,
-        /// throws from Dispose(bool).
+        /// is ignored by Dispose(bool).
         /// </summary>
         public new void Dispose()
         {
@@ -48,19 +48,19 @@ namespace AxCMGeoCtlLib
         }
 
         /// <summary>
-        /// Disposing twice throws. An owner that disposes this control explicitly must make sure
-        /// its container does not dispose it again.
+        /// Disposing twice is a no-op, so an owner that disposes this control explicitly may
+        /// leave its container to dispose it again.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
             // Если control был выгружен и обращение к нему через this.ocx не возможно
             if (_HasDisposed)
-                throw new Exception("ActiveX control disposed twice");
+                return;
 
             // base Dispose
             _HasDisposed = true;                    // выставляем флаг Disposed
             // The flag is set before base.Dispose, so a failing base.Dispose still makes any later
-            // call throw.
+            // call a no-op.
             base.Dispose(disposing);                
         }
         [Browsable(false)]
