@@ -127,8 +127,8 @@ namespace AxCMGeoCtlLib
         protected override void Dispose(bool disposing) {
             if (_HasDisposed)
                 return;
-            // The flag is set before base disposal so that WndProc stops forwarding messages that
-            // arrive while the ActiveX control is being torn down.
+            // The flag is set before base disposal so that WndProc stops passing AxHost the messages
+            // that arrive while the ActiveX control is being torn down.
             _HasDisposed = true;
             base.Dispose(disposing);
         }
@@ -594,8 +594,8 @@ namespace AxCMGeoCtlLib
         
         /// <summary>
         /// If the cast to ICMapGeoControl fails, the exception is swallowed and ocx stays null.
-        /// After that, every wrapper member throws InvalidActiveXStateException, and WndProc drops
-        /// all messages.
+        /// After that, every wrapper member throws InvalidActiveXStateException, and WndProc gives
+        /// all messages only default processing.
         /// </summary>
         protected override void AttachInterfaces() {
             try {
