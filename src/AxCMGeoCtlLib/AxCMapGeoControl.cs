@@ -115,7 +115,7 @@ namespace AxCMGeoCtlLib
         /// This hides the inherited public Dispose so the double-dispose check in Dispose(bool)
         /// also applies to direct calls; SuppressFinalize follows the standard dispose pattern.
         /// </summary>
-        public void Dispose() {
+        public new void Dispose() {
             Dispose(true);
             GC.SuppressFinalize(this);
         }
