@@ -46,7 +46,7 @@ namespace AxCM_INFOLib
 			try 
 			{
 				eventMulticaster = new AxTidesPortListEventMulticaster(this);
-				cookie = new AxHost.ConnectionPointCookie((object)ocx, (object)eventMulticaster, typeof(CM_INFOLib._ITidesPortListEvents));
+				cookie = new AxHost.ConnectionPointCookie(ocx, eventMulticaster, typeof(CM_INFOLib._ITidesPortListEvents));
 			}
 			catch (Exception) 
 			{

@@ -27,7 +27,7 @@ namespace AxCM_INFOLib
 			try 
 			{
 				eventMulticaster = new AxTidesWindowEventMulticaster(this);
-				cookie = new AxHost.ConnectionPointCookie((object)ocx, (object)eventMulticaster, typeof(CM_INFOLib._ITidesWindowEvents));
+				cookie = new AxHost.ConnectionPointCookie(ocx, eventMulticaster, typeof(CM_INFOLib._ITidesWindowEvents));
 			}
 			catch (Exception) 
 			{

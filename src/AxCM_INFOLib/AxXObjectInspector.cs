@@ -46,7 +46,7 @@ namespace AxCM_INFOLib
 			try 
 			{
 				eventMulticaster = new AxXObjectInspectorEventMulticaster(this);
-				cookie = new AxHost.ConnectionPointCookie((object)ocx, (object)eventMulticaster, typeof(CM_INFOLib._IXObjectInspectorEvents));
+				cookie = new AxHost.ConnectionPointCookie(ocx, eventMulticaster, typeof(CM_INFOLib._IXObjectInspectorEvents));
 			}
 			catch (Exception) 
 			{

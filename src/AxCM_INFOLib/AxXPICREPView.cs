@@ -26,7 +26,7 @@ namespace AxCM_INFOLib
 			try 
 			{
 				eventMulticaster = new AxXPICREPViewEventMulticaster(this);
-				cookie = new AxHost.ConnectionPointCookie((object)ocx, (object)eventMulticaster, typeof(CM_INFOLib._IXPICREPViewEvents));
+				cookie = new AxHost.ConnectionPointCookie(ocx, eventMulticaster, typeof(CM_INFOLib._IXPICREPViewEvents));
 			}
 			catch (Exception) 
 			{
