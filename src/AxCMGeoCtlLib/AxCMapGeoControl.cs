@@ -229,8 +229,7 @@ namespace AxCMGeoCtlLib
             if ((ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("get_Interface", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object ret = ocx.get_Interface(type);
-            return ret;
+            return ocx.get_Interface(type);
         }
         
         public virtual void set_Property(CMGeoCtlLib.tagGC_PROPERTY type, int pVal) {
@@ -244,8 +243,7 @@ namespace AxCMGeoCtlLib
             if ((ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("get_Property", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int ret = ocx.get_Property(type);
-            return ret;
+            return ocx.get_Property(type);
         }
         
         public virtual void LockControl() {
@@ -374,8 +372,7 @@ namespace AxCMGeoCtlLib
             if ((ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetPresentationParam", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object ret = ocx.GetPresentationParam(index);
-            return ret;
+            return ocx.GetPresentationParam(index);
         }
         
         public virtual void OverviewRect(double sW_Fi, double sW_La, double nE_Fi, double nE_La) {
@@ -403,16 +400,14 @@ namespace AxCMGeoCtlLib
             if ((ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetDataSetUnderPos", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string ret = ocx.GetDataSetUnderPos(la, fi, out pIGeoDatabase);
-            return ret;
+            return ocx.GetDataSetUnderPos(la, fi, out pIGeoDatabase);
         }
         
         public virtual CMGeoCtlLib.tagGC_SCALESTATE GetScaleState(double la, double fi) {
             if ((ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetScaleState", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            CMGeoCtlLib.tagGC_SCALESTATE ret = ocx.GetScaleState(la, fi);
-            return ret;
+            return ocx.GetScaleState(la, fi);
         }
         
         public virtual void SetManualCenter(int x, int y) {
@@ -433,8 +428,7 @@ namespace AxCMGeoCtlLib
             if ((ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetDataSetsUnderPos", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object ret = ocx.GetDataSetsUnderPos(la, fi);
-            return ret;
+            return ocx.GetDataSetsUnderPos(la, fi);
         }
         
         public virtual void MarkPosition(double la, double fi) {
@@ -479,16 +473,14 @@ namespace AxCMGeoCtlLib
             if ((ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetWorkObject", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string ret = ocx.GetWorkObject();
-            return ret;
+            return ocx.GetWorkObject();
         }
         
         public virtual string GetDataSetUnderPos2(double la, double fi, out object pIGeoDatabase) {
             if ((ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("GetDataSetUnderPos2", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string ret = ocx.GetDataSetUnderPos2(la, fi, out pIGeoDatabase);
-            return ret;
+            return ocx.GetDataSetUnderPos2(la, fi, out pIGeoDatabase);
         }
         
         public virtual void Draw(CMGeoCtlLib.tagGC_DRAWELEMENT element, object pIGeoSymbolization, object canvas) {
@@ -509,8 +501,7 @@ namespace AxCMGeoCtlLib
             if ((ocx == null)) {
                 throw new AxHost.InvalidActiveXStateException("get_DataSetFilter", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object ret = ocx.get_DataSetFilter(databaseName);
-            return ret;
+            return ocx.get_DataSetFilter(databaseName);
         }
         
         /// <summary>

@@ -187,8 +187,7 @@ namespace AxCMGeoCtlLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("get_Interface", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object p = this.ocx.get_Interface(type);
-            return p;
+            return this.ocx.get_Interface(type);
         }
 
         public virtual void set_Property(CMGeoCtlLib.tagGC_PROPERTY type, int pVal)
@@ -207,8 +206,7 @@ namespace AxCMGeoCtlLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("get_Property", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            int p = this.ocx.get_Property(type);
-            return p;
+            return this.ocx.get_Property(type);
         }
 
         public virtual void LockControl()
@@ -379,8 +377,7 @@ namespace AxCMGeoCtlLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetPresentationParam", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object p = this.ocx.GetPresentationParam(index);
-            return p;
+            return this.ocx.GetPresentationParam(index);
         }
 
         /// <summary>
@@ -423,8 +420,7 @@ namespace AxCMGeoCtlLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDataSetUnderPos", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string p = this.ocx.GetDataSetUnderPos(la, fi, out pIGeoDatabase);
-            return p;
+            return this.ocx.GetDataSetUnderPos(la, fi, out pIGeoDatabase);
         }
 
         public virtual CMGeoCtlLib.tagGC_SCALESTATE GetScaleState(double la, double fi)
@@ -433,8 +429,7 @@ namespace AxCMGeoCtlLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetScaleState", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            CMGeoCtlLib.tagGC_SCALESTATE p = this.ocx.GetScaleState(la, fi);
-            return p;
+            return this.ocx.GetScaleState(la, fi);
         }
 
         public virtual void SetManualCenter(int x, int y)
@@ -463,8 +458,7 @@ namespace AxCMGeoCtlLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDataSetsUnderPos", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object p = this.ocx.GetDataSetsUnderPos(la, fi);
-            return p;
+            return this.ocx.GetDataSetsUnderPos(la, fi);
         }
 
         public virtual void MarkPosition(double la, double fi)
@@ -531,8 +525,7 @@ namespace AxCMGeoCtlLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetWorkObject", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string p = this.ocx.GetWorkObject();
-            return p;
+            return this.ocx.GetWorkObject();
         }
 
         public virtual string GetDataSetUnderPos2(double la, double fi, out object pIGeoDatabase)
@@ -541,8 +534,7 @@ namespace AxCMGeoCtlLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetDataSetUnderPos2", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string p = this.ocx.GetDataSetUnderPos2(la, fi, out pIGeoDatabase);
-            return p;
+            return this.ocx.GetDataSetUnderPos2(la, fi, out pIGeoDatabase);
         }
 
         public virtual void Draw(CMGeoCtlLib.tagGC_DRAWELEMENT element, object pIGeoSymbolization, object canvas)
@@ -571,8 +563,7 @@ namespace AxCMGeoCtlLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("get_DataSetFilter", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object p = this.ocx.get_DataSetFilter(databaseName);
-            return p;
+            return this.ocx.get_DataSetFilter(databaseName);
         }
 
         public virtual void SetResolution(int xResolutionDPM, int yResolutionDPM)

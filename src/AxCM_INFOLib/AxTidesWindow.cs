@@ -116,9 +116,7 @@ namespace AxCM_INFOLib
 			{
 				throw new AxHost.InvalidActiveXStateException("get_Property", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			object pRetVal;
-			pRetVal = ocx.get_Property(cod);
-			return pRetVal;
+			return ocx.get_Property(cod);
 		}
 
 	}

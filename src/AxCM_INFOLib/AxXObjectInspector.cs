@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing.Design;
-using System.Reflection;
 using System.Security.Permissions;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -122,9 +121,7 @@ namespace AxCM_INFOLib
 			// Slot 2 is the abbreviation out-parameter, and slot 1 receives the name that is
 			// returned.
 			_params[2] = "0";
-			Type tempType = typeof(CM_INFOLib.IXObjectInspector);
-			MethodInfo tempMethodInfo = tempType.GetMethod("HOCode2Name");
-			tempMethodInfo.Invoke(ocx, _params);
+			typeof(CM_INFOLib.IXObjectInspector).GetMethod("HOCode2Name").Invoke(ocx, _params);
 			reVal = (string)_params[1];
 		}
 
@@ -152,9 +149,7 @@ namespace AxCM_INFOLib
 			{
 				throw new AxHost.InvalidActiveXStateException("FormatAttributes", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			string pAttrText;
-			pAttrText = ocx.FormatAttributes(pIGeoDatabase, pguid);
-			return pAttrText;
+			return ocx.FormatAttributes(pIGeoDatabase, pguid);
 		}
 
 	}

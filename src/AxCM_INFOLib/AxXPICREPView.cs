@@ -75,9 +75,7 @@ namespace AxCM_INFOLib
 			{
 				throw new AxHost.InvalidActiveXStateException("get_Property", AxHost.ActiveXInvokeKind.MethodInvoke);
 			}
-			object pVal;
-			pVal = ocx.get_Property(code);
-			return pVal;
+			return ocx.get_Property(code);
 		}
 
 		public virtual void set_Property(CM_INFOLib.tagPRV_PROPERTY code, object pVal)
