@@ -352,13 +352,13 @@ namespace AxCMGeoCtlLib
             // Any COM failure during conversion is swallowed and the outputs become (0,0), so
             // callers cannot tell a failed conversion from a point that maps to the window's
             // top-left corner. Check the inputs beforehand if that distinction matters.
-            try{
-               ocx.Geo2Dev(lat, lon, out x, out y);
-            }catch
-            {
-               x=0; y=0;
-               return;
-            } 
+            try {
+                ocx.Geo2Dev(lat, lon, out x, out y);
+            }
+            catch {
+                x = 0;
+                y = 0;
+            }
         }
         
         public virtual void PutPresentationParam(CMGeoCtlLib.tagGP_PARAMS index, object val) {

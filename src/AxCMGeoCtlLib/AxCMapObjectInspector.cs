@@ -57,13 +57,13 @@ namespace AxCMGeoCtlLib
         /// <summary>
         /// Запрещаем повторное освобождение объекта
         /// </summary>
-       public new void Dispose()
-       {
-           // Hides AxHost.Dispose and adds the finalizer suppression; the repeat check in
-           // Dispose(bool) still applies.
-           Dispose(true);
-           GC.SuppressFinalize(this);
-       }
+        public new void Dispose()
+        {
+            // Hides AxHost.Dispose and adds the finalizer suppression; the repeat check in
+            // Dispose(bool) still applies.
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
 
         [Browsable(false)]
         [DispId(2)]
@@ -100,14 +100,14 @@ namespace AxCMGeoCtlLib
         /// </summary>
         protected override void CreateSink()
         {
-          try
-                {
-                    this.eventMulticaster = new AxCMapObjectInspectorEventMulticaster(this);
-                    this.cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.ocx, this.eventMulticaster, typeof(CMGeoCtlLib._ICMapObjectInspectorEvents));
-                }
-        catch (System.Exception)
-                {
-                }
+            try
+            {
+                this.eventMulticaster = new AxCMapObjectInspectorEventMulticaster(this);
+                this.cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.ocx, this.eventMulticaster, typeof(CMGeoCtlLib._ICMapObjectInspectorEvents));
+            }
+            catch (System.Exception)
+            {
+            }
         }
         
         /// <summary>
@@ -120,7 +120,7 @@ namespace AxCMGeoCtlLib
             {
                 this.cookie.Disconnect();
             }
-        catch (System.Exception)
+            catch (System.Exception)
             {
             }
         }
@@ -132,12 +132,12 @@ namespace AxCMGeoCtlLib
         protected override void AttachInterfaces()
         {
             try
-                {
-                                this.ocx = ((CMGeoCtlLib.ICMapObjectInspector)(this.GetOcx()));
-                }
-                catch (System.Exception)
-                {
-                }
+            {
+                this.ocx = ((CMGeoCtlLib.ICMapObjectInspector)(this.GetOcx()));
+            }
+            catch (System.Exception)
+            {
+            }
         }
 
         /// <summary>

@@ -638,13 +638,13 @@ namespace AxCMGeoCtlLib
         /// </summary>
         protected override void CreateSink()
         {
-          try
+            try
             {
-                    this.eventMulticaster = new AxCMapRCDSChartWindowEventMulticaster(this);
-                    // All seven events share this one multicaster and connection point.
-                    this.cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.ocx, this.eventMulticaster, typeof(_ICMapGeoControlEvents));
+                this.eventMulticaster = new AxCMapRCDSChartWindowEventMulticaster(this);
+                // All seven events share this one multicaster and connection point.
+                this.cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.ocx, this.eventMulticaster, typeof(_ICMapGeoControlEvents));
             }
-        catch (System.Exception)
+            catch (System.Exception)
             {
             }
         }
@@ -655,12 +655,12 @@ namespace AxCMGeoCtlLib
         protected override void DetachSink()
         {
             try
-                {
-                    this.cookie.Disconnect();
-                }
-                catch (System.Exception)
-                {
-                }
+            {
+                this.cookie.Disconnect();
+            }
+            catch (System.Exception)
+            {
+            }
         }
 
         /// <summary>
@@ -669,13 +669,13 @@ namespace AxCMGeoCtlLib
         /// </summary>
         protected override void AttachInterfaces()
         {
-        try
-        {
+            try
+            {
                 this.ocx = ((CMGeoCtlLib.ICMapGeoControl)(this.GetOcx()));
             }
-        catch (System.Exception)
-                {
-                }
+            catch (System.Exception)
+            {
+            }
         }
 
         /// <summary>
